@@ -29,7 +29,7 @@ namespace iceCreateFile
             try
             {
                 // An existing file at this path is truncated to empty.
-                StreamWriter stream = File.CreateText(strDC);
+                using StreamWriter stream = File.CreateText(strDC);
                 
                 if (File.Exists(strDC))
                 {
@@ -38,10 +38,11 @@ namespace iceCreateFile
                 else
                 {
                     Console.WriteLine("Fail could not create the file");
+                    Environment.ExitCode = 1;
                 }
             }
             catch (Exception e)
-            { Console.WriteLine(e.ToString()); }
+            { Console.WriteLine(e.ToString()); Environment.ExitCode = 1; }
 
             if (System.Diagnostics.Debugger.IsAttached) Console.ReadLine();
         }

@@ -25,8 +25,7 @@ device_check() {
 }
 failure() {
   run missing/file.txt
-  case $out in *Success*) return 1 ;; *DirectoryNotFoundException*) return 0 ;; esac
-  return 1
+  case $out in *Success*) return 1 ;; *DirectoryNotFoundException*) [ $code = 1 ] ;; *) return 1 ;; esac
 }
 for job in create no_argument device_check failure; do check $job; done
 echo "$passed passed, $failed failed"
